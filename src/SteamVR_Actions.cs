@@ -254,6 +254,26 @@ namespace Valve.VR
     }
 
     /// <summary>
+    /// Typed view of the default set, forwarding to the static default_ getters.
+    /// </summary>
+    public class SteamVR_Input_ActionSet_default : SteamVR_ActionSet
+    {
+        public virtual SteamVR_Action_Boolean InteractUI { get { return SteamVR_Actions.default_InteractUI; } }
+        public virtual SteamVR_Action_Boolean Teleport { get { return SteamVR_Actions.default_Teleport; } }
+        public virtual SteamVR_Action_Boolean GrabPinch { get { return SteamVR_Actions.default_GrabPinch; } }
+        public virtual SteamVR_Action_Boolean GrabGrip { get { return SteamVR_Actions.default_GrabGrip; } }
+        public virtual SteamVR_Action_Pose Pose { get { return SteamVR_Actions.default_Pose; } }
+        public virtual SteamVR_Action_Skeleton SkeletonLeftHand { get { return SteamVR_Actions.default_SkeletonLeftHand; } }
+        public virtual SteamVR_Action_Skeleton SkeletonRightHand { get { return SteamVR_Actions.default_SkeletonRightHand; } }
+        public virtual SteamVR_Action_Single Squeeze { get { return SteamVR_Actions.default_Squeeze; } }
+        public virtual SteamVR_Action_Boolean HeadsetOnHead { get { return SteamVR_Actions.default_HeadsetOnHead; } }
+        public virtual SteamVR_Action_Boolean SnapTurnLeft { get { return SteamVR_Actions.default_SnapTurnLeft; } }
+        public virtual SteamVR_Action_Boolean SnapTurnRight { get { return SteamVR_Actions.default_SnapTurnRight; } }
+        public virtual SteamVR_Action_Boolean openMenu { get { return SteamVR_Actions.default_openMenu; } }
+        public virtual SteamVR_Action_Vibration Haptic { get { return SteamVR_Actions.default_Haptic; } }
+    }
+
+    /// <summary>
     /// Typed view of the platformer set. Its properties forward to the static SteamVR_Actions
     /// getters, so each read returns a fresh copy rather than a field held by this instance.
     /// </summary>
